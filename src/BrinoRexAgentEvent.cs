@@ -1,0 +1,15 @@
+namespace BrinoRex.AI.Abstractions;
+
+/// <summary>Polymorphic event from an BrinoRexAgent's turn.</summary>
+public abstract record BrinoRexAgentEvent(BrinoRexAgentEventKind Kind, string TurnId)
+{
+    /// <summary>
+    /// Stamped in UTC when the event object is built, not when the turn step happened; a with-copy
+    /// keeps the original time.
+    /// </summary>
+    public DateTimeOffset Timestamp { get; init; } = DateTimeOffset.UtcNow;
+}
+
+/// <summary>Emitted when an BrinoRexAgent turn begins.</summary>
+public sealed record BrinoRexAgentTurnStartedEvent(string TurnId, string SessionId)
+    : BrinoRexAgentEvent(BrinoRexAgentEventKind.TurnStarted, TurnId);

@@ -1,0 +1,57 @@
+namespace BrinoRex.AI.Abstractions;
+
+public interface IBrinoRexAgentRunReporter
+{
+    /// <summary>
+    /// The run is passed whole on registration and completion, but events identify it by id only.
+    /// </summary>
+    Task OnRunRegisteredAsync(BrinoRexAgentRun run, CancellationToken cancellationToken = default);
+    Task OnEventAsync(string runId, BrinoRexAgentEvent agentEvent, CancellationToken cancellationToken = default);
+    Task OnRunCompletedAsync(BrinoRexAgentRun run, CancellationToken cancellationToken = default);
+}
+
+public interface IBrinoRexAgentRunDeletion
+{
+    Task DeleteRunAsync(string runId, CancellationToken cancellationToken = default);
+}
+
+/// <summary>
+/// Send and Cancel return void; their effect shows up through Events and Completion.
+/// </summary>
+public interface IBrinoRexAgentRunHandle
+{
+    string RunId { get; }
+    BrinoRexAgentRun Run { get; }
+    IAsyncEnumerable<BrinoRexAgentEvent> Events { get; }
+    void Send(BrinoRexAgentSteerMessage message);
+    void Cancel();
+    Task Completion { get; }
+}
+
+public interface IBrinoRexAgentStatusProjector
+{
+    ValueTask<IReadOnlyList<BrinoRexAgentStatus>> SnapshotAsync(CancellationToken cancellationToken = default);
+}
+
+/// <summary>
+/// Pending is 0, so an unset run status reads as Pending.
+/// </summary>
+public enum BrinoRexAgentRunStatus
+{
+    Pending,
+    Running,
+    Completed,
+    Failed,
+    Cancelled,
+    Interrupted,
+}
+
+/// <summary>
+/// Idle is 0 and therefore the default activity state.
+/// </summary>
+public enum BrinoRexAgentActivityState
+{
+    Idle,
+    Running,
+    WaitingApproval,
+}

@@ -1,0 +1,26 @@
+using System.Text.Json.Serialization;
+
+namespace BrinoRex.AI.Abstractions;
+
+public sealed record BrinoRexAgentError(
+    string Message,
+    string? Code = null,
+    string? Details = null);
+
+public sealed record BrinoRexAgentTurnResult(
+    string TurnId,
+    string SessionId,
+    BrinoRexAgentTurnStatus Status)
+{
+    public BrinoRexAgentMessage? Message { get; init; }
+
+    /// <summary>
+    /// Defaults to empty rather than null, so callers can enumerate without a null check.
+    /// </summary>
+    public IReadOnlyList<BrinoRexToolResult> ToolResults { get; init; } = [];
+
+    /// <summary>
+    /// Null when the turn produced no error.
+    /// </summary>
+    public BrinoRexAgentError? Error { get; init; }
+}
