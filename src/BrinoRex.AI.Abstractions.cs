@@ -41,6 +41,8 @@ public interface IBrinoRexPlatformAIAvailabilityProvider
     ValueTask<IReadOnlyList<BrinoRexPlatformAICapabilityStatus>> GetStatusesAsync(CancellationToken cancellationToken = default);
 }
 
+public sealed record BrinoRexPlatformAICapabilityStatus(string CapabilityId, BrinoRexPlatformAIStatus Status);
+
 /// <summary>
 /// Members take implicit values in declaration order, so Available is 0 and is what an unset status
 /// reads as.

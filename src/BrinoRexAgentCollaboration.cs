@@ -24,12 +24,12 @@ public interface IBrinoRexAgentTeamCoordinator
 /// <summary>
 /// Pending is 0, so a work item with no status set reads as Pending.
 /// </summary>
-public enum BrinoRexWorkItemStatus { Pending, Running, AwaitingReview, Accepted, Rejected, Cancelled }
+public enum BrinoRexWorkItemStatus { Pending, Running, AwaitingReview, Accepted, Rejected, Cancelled, Open }
 
 /// <summary>
 /// HumanOnly is 0 and therefore the default review mode.
 /// </summary>
-public enum BrinoRexWorkItemReviewMode { HumanOnly, AgentOnly, AgentThenHuman }
+public enum BrinoRexWorkItemReviewMode { HumanOnly, AgentOnly, AgentThenHuman, None }
 
 /// <summary>
 /// None is 0, the stage an unset value reads as.

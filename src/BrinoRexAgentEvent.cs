@@ -13,3 +13,14 @@ public abstract record BrinoRexAgentEvent(BrinoRexAgentEventKind Kind, string Tu
 /// <summary>Emitted when an BrinoRexAgent turn begins.</summary>
 public sealed record BrinoRexAgentTurnStartedEvent(string TurnId, string SessionId)
     : BrinoRexAgentEvent(BrinoRexAgentEventKind.TurnStarted, TurnId);
+
+/// <summary>Emitted when a tool call begins.</summary>
+public sealed record BrinoRexAgentToolCallStartedEvent(string? TurnId, BrinoRexToolCall Call)
+    : BrinoRexAgentEvent(BrinoRexAgentEventKind.ToolCallStarted, TurnId);
+
+/// <summary>Emitted when a tool call fails.</summary>
+public sealed record BrinoRexAgentToolCallFailedEvent(
+    string? TurnId,
+    string ToolCallId,
+    string ToolName,
+    BrinoRexAgentError Error) : BrinoRexAgentEvent(BrinoRexAgentEventKind.ToolCallFailed, TurnId);

@@ -1,5 +1,44 @@
 namespace BrinoRex.AI.Abstractions;
 
+public sealed record BrinoRexAgentRun
+{
+    public required string RunId { get; init; }
+    public required string AgentId { get; init; }
+    public string? AppId { get; init; }
+    public BrinoRexAgentRunStatus Status { get; init; }
+}
+
+public sealed record BrinoRexAgentRunRequest
+{
+    public required string AgentId { get; init; }
+    public required string Instructions { get; init; }
+    public string? AppId { get; init; }
+}
+
+/// <summary>
+/// Each null criterion means no constraint on that field.
+/// </summary>
+public sealed record BrinoRexAgentRunFilter
+{
+    public string? AppId { get; init; }
+    public string? AgentId { get; init; }
+    public BrinoRexAgentRunStatus? Status { get; init; }
+
+    /// <summary>
+    /// Keeps the runs that match every set criterion, in their given order.
+    /// </summary>
+    public IReadOnlyList<BrinoRexAgentRun> Apply(IReadOnlyList<BrinoRexAgentRun> runs) =>
+        runs.Where(run => (AppId is null || run.AppId == AppId)
+                && (AgentId is null || run.AgentId == AgentId)
+                && (Status is null || run.Status == Status))
+            .ToArray();
+}
+
+/// <summary>
+/// One event of a run's append-only journal; Sequence orders the entries.
+/// </summary>
+public sealed record BrinoRexRunJournalEntry(string RunId, long Sequence, BrinoRexAgentEvent Event);
+
 public interface IBrinoRexAgentRunReporter
 {
     /// <summary>

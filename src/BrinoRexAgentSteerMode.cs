@@ -11,3 +11,8 @@ public enum BrinoRexAgentSteerMode
     Queue,
     Interrupt,
 }
+
+/// <summary>
+/// A message sent into a running turn.
+/// </summary>
+public sealed record BrinoRexAgentSteerMessage(string Content, BrinoRexAgentSteerMode Mode = BrinoRexAgentSteerMode.Queue);

@@ -7,6 +7,11 @@ public sealed record BrinoRexAgentError(
     string? Code = null,
     string? Details = null);
 
+/// <summary>
+/// One turn's token counts.
+/// </summary>
+public sealed record BrinoRexAgentUsage(int InputTokens, int OutputTokens);
+
 public sealed record BrinoRexAgentTurnResult(
     string TurnId,
     string SessionId,

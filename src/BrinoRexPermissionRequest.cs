@@ -20,7 +20,7 @@ public sealed record BrinoRexPermissionRequest(
     public DateTimeOffset? ExpiresAt { get; init; }
 
     /// <summary>
-    /// Defaults to offering only AllowOnce and Deny, so AlwaysAllow appears only when a caller sets
+    /// Defaults to offering only AllowOnce and Deny, so AllowAlways appears only when a caller sets
     /// this list explicitly.
     /// </summary>
     public IReadOnlyList<BrinoRexPermissionAction> AllowedActions { get; init; } =

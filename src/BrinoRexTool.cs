@@ -3,9 +3,22 @@ namespace BrinoRex.AI.Abstractions;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
 using BrinoRex.AI.Abstractions.Capabilities;
 
 public delegate ValueTask<BrinoRexToolResult> BrinoRexToolHandler(BrinoRexToolExecutionContext context, CancellationToken cancellationToken);
+
+/// <summary>
+/// A tool the model can call. The handler is host code, not data, so it is left out of JSON.
+/// </summary>
+public sealed record BrinoRexToolDefinition(
+    string Name,
+    string Description,
+    JsonObject ParametersSchema,
+    [property: JsonIgnore] BrinoRexToolHandler Handler)
+{
+    public BrinoRexToolRiskLevel RiskLevel { get; init; }
+}
 
 #region Enums
 
@@ -18,6 +31,7 @@ public enum BrinoRexToolRiskLevel
     Medium,
     High,
     Critical,
+    Read,
 }
 
 /// <summary>
@@ -35,6 +49,7 @@ public enum BrinoRexToolPlanningRole
 {
     Default,
     WorkflowRecipe,
+    General,
 }
 
 #endregion

@@ -42,6 +42,8 @@ public enum BrinoRexAgentSideEffect
     ExternalWrite,
     MoneyOrEntitlement,
     SecretAccess,
+    ExternalSend,
+    HostedModelEgress,
 }
 
 /// <summary>

@@ -47,3 +47,8 @@ public sealed record BrinoRexAgentObjectMemberDescriptor(
     /// scope values should be read from the member data instead.
     /// </summary>
     string? ScopeValue = null);
+
+/// <summary>
+/// The actor scope key a member's data is partitioned by, such as "user" or "role".
+/// </summary>
+public sealed record BrinoRexAgentDataScopeDescriptor(string ScopeKey);

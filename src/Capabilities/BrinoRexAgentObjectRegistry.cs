@@ -5,7 +5,7 @@ namespace BrinoRex.AI.Abstractions.Capabilities;
 /// descriptor so the exported member can be classified as state or action without losing risk,
 /// parameter, or permission metadata.
 /// </summary>
-public sealed record BrinoRexAgentObjectMemberDescriptor(
+public sealed record BrinoRexAgentObjectMemberMetadata(
     string Name,
     string Kind,
     string Description,
@@ -26,7 +26,7 @@ public sealed record BrinoRexAgentObjectMemberDescriptor(
     /// is reported as "action". FakeAvailable, ProviderKind and CapabilityDiagnostics are left
     /// null.
     /// </summary>
-    public static BrinoRexAgentObjectMemberDescriptor FromCapability(BrinoRexAgentCapabilityDescriptor descriptor)
+    public static BrinoRexAgentObjectMemberMetadata FromCapability(BrinoRexAgentCapabilityDescriptor descriptor)
     {
         // Throws ArgumentNullException when the descriptor is null.
         ArgumentNullException.ThrowIfNull(descriptor);
@@ -34,7 +34,7 @@ public sealed record BrinoRexAgentObjectMemberDescriptor(
         // even when the capability's IsReadOnly is false. When the schema is a JsonObject, it is
         // deep-cloned so the two descriptors do not share one mutable node tree. Any other schema,
         // including null, becomes null here.
-        return new BrinoRexAgentObjectMemberDescriptor(
+        return new BrinoRexAgentObjectMemberMetadata(
             descriptor.Name,
             descriptor.Kind == BrinoRexAgentCapabilityKind.State ? "state" : "action",
             descriptor.Description,
