@@ -15,5 +15,5 @@ public sealed record BrinoRexToolDispatchResult(
     /// True when the result carries the <c>PermissionDenied</c> error code.
     /// </summary>
     public bool PermissionDenied =>
-        string.Equals(Result.ErrorCode, "PermissionDenied", StringComparison.Ordinal);
+        string.Equals(Result.ErrorCode, BrinoRexToolErrorCodes.PermissionDenied, StringComparison.Ordinal);
 }

@@ -33,7 +33,7 @@ public interface IBrinoRexToolDispatcher
             BrinoRexToolResult rejected = new(call.Id, call.ToolName, false)
             {
                 Error = $"Tool '{call.ToolName}' is not available on this run's tool surface.",
-                ErrorCode = "ToolNotFound"
+                ErrorCode = BrinoRexToolErrorCodes.ToolNotFound
             };
             // A started event is emitted before the failure, so this call's start and end stay
             // paired.
