@@ -31,9 +31,8 @@ public sealed record BrinoRexAgentObjectMemberMetadata(
         // Throws ArgumentNullException when the descriptor is null.
         ArgumentNullException.ThrowIfNull(descriptor);
         // Risk is stored as the enum member's name. State members are always marked read-only,
-        // even when the capability's IsReadOnly is false. When the schema is a JsonObject, it is
-        // deep-cloned so the two descriptors do not share one mutable node tree. Any other schema,
-        // including null, becomes null here.
+        // even when the capability's IsReadOnly is false. The schema is deep-cloned so the two
+        // descriptors do not share one mutable node tree; a null schema stays null.
         return new BrinoRexAgentObjectMemberMetadata(
             descriptor.Name,
             descriptor.Kind == BrinoRexAgentCapabilityKind.State ? "state" : "action",
@@ -42,9 +41,9 @@ public sealed record BrinoRexAgentObjectMemberMetadata(
             descriptor.Risk.ToString(),
             descriptor.RequiresPermission,
             descriptor.IsReadOnly || descriptor.Kind == BrinoRexAgentCapabilityKind.State,
-            descriptor.ParametersSchema as System.Text.Json.Nodes.JsonObject == null
+            descriptor.ParametersSchema is null
                 ? null!
-                : (System.Text.Json.Nodes.JsonObject)((System.Text.Json.Nodes.JsonObject)descriptor.ParametersSchema!).DeepClone(),
+                : (System.Text.Json.Nodes.JsonObject)descriptor.ParametersSchema.DeepClone(),
             descriptor.RequiresCapabilities,
             descriptor.PromptRisk,
             descriptor.AttendedOnly);
