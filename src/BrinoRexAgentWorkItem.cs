@@ -19,7 +19,7 @@ public sealed record BrinoRexAgentWorkItem
     /// shared listing; human items are matched by exact ID, never by prefix.
     /// </summary>
     /// <remarks>
-    /// INTERIM marker — until a real participant model lands (Horizon 2), observers recognise
+    /// INTERIM marker — until a real participant model lands, observers recognise
     /// a human seat PURELY by this string. Client code should branch on <see cref="IsExternal"/>
     /// or <see cref="ExternalAgentIdPrefix"/> rather than hard-coding ':'-comparisons, so the
     /// eventual replacement (a dedicated participant-kind field) is a one-place change.
